@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class Icon : MonoBehaviour {
+    public Transform target;
+    public Transform point;
+    public Vector2 start;
+    public Vector2 end;
+    Vector3 initial;
+    void Start()
+    {
+        initial = target.position;
+    }
+    void Update ()
+    {
+        float rate = Vector3.Distance(target.position, initial) / Vector3.Distance(initial,point.position);
+        Vector2 vector = (end - start) * rate;
+        transform.position = start + vector;
+	}
+}
