@@ -11,8 +11,7 @@ public class Flag : MonoBehaviour
         audio.Play();
         animation.CrossFade(hitAnim.name);
         Score score = FindObjectOfType(typeof(Score)) as Score;
-        Camera main = Camera.main;
-        GUIText gui = (GUIText)GameObject.Instantiate(popup, main.WorldToViewportPoint(transform.position),Quaternion.identity);
+        GUIText gui = (GUIText)GameObject.Instantiate(popup, Camera.main.WorldToViewportPoint(transform.position),Quaternion.identity);
         gui.text = "" + score.dropFlag();
     }
 

@@ -13,7 +13,6 @@ public class Icon : MonoBehaviour {
     void Update ()
     {
         float rate = Vector3.Distance(target.position, initial) / Vector3.Distance(initial,point.position);
-        Vector2 vector = (end - start) * rate;
-        transform.position = start + vector;
+        transform.position = start + (end - start) * rate;
 	}
 }

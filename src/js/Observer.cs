@@ -10,9 +10,7 @@ public class Observer : MonoBehaviour {
 
 
     void LateUpdate () {
-        Vector3 pos  = new Vector3();
-        pos += target.position;
-        pos += position;
+        Vector3 pos = target.position + position;
         if (!synchro_x)
         {
             pos.x = transform.position.x;
